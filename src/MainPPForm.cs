@@ -142,7 +142,7 @@ namespace calrivex.PowerPointAdapter
                 PowerPointInfo.TargetFile = openFilePath;
                 using (PPSettingsForm settingsForm = new PPSettingsForm(_powerPointFlg, 0f))
                 {
-                    settingsForm.ShowDialog(this);
+                    settingsForm.ShowDialog();
                 }
                 _cursorControl = true;
             }));
