@@ -56,6 +56,11 @@ namespace calrivex.MouseControl
             return Pages().FirstOrDefault(p => (string)p.Attribute("address") == page);
         }
 
+        private static XElement Area(XElement page, string name)
+        {
+            return page.Elements("area").FirstOrDefault(a => (string)a.Attribute("name") == name);
+        }
+
         private static bool IsCom(XElement page)
         {
             return (string)page.Attribute("com") == "true";
@@ -98,7 +103,7 @@ namespace calrivex.MouseControl
         public static RectangleF GetUserAreaBounds(string page, string name)
         {
             XElement p = Page(page);
-            XElement area = p == null ? null : p.Elements("area").FirstOrDefault(a => (string)a.Attribute("name") == name);
+            XElement area = p == null ? null : Area(p, name);
             if (area == null)
             {
                 return RectangleF.Empty;
@@ -133,7 +138,7 @@ namespace calrivex.MouseControl
         {
             foreach (XElement page in Pages())
             {
-                XElement area = page.Elements("area").FirstOrDefault(a => (string)a.Attribute("name") == SCREEN);
+                XElement area = Area(page, SCREEN);
                 if (area == null)
                 {
                     area = new XElement("area", new XAttribute("name", SCREEN));
