@@ -42,6 +42,23 @@ namespace calrivex.PowerPointAdapter.Tests
         }
 
         [Fact]
+        public void IconifiedHidesTheWindowAndAppShownShowsItAgain()
+        {
+            Console.SetIn(feed);
+            using (MainPPForm form = new MainPPForm())
+            {
+                form.Show();
+                feed.Send("Iconified");
+                Assert.False(form.Visible);
+
+                feed.Send("AppShown");
+                Assert.True(form.Visible);
+                Assert.Equal(FormWindowState.Normal, form.WindowState);
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void AppSavedWritesThePadAndAppNotSelectedStopsTheCursor()
         {
             File.Delete(PADFileInfo.WorkingPADFile);
