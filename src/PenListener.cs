@@ -106,9 +106,9 @@ namespace calrivex.PowerPointAdapter
 
         private OpenSTAGEGenericPenData PenDataManager;
         /// <summary>
-        /// Connects to the pen-data service as soon as it is constructed. Start is called only
-        /// after every handler is attached, so events raised right after connecting have a
-        /// receiver.
+        /// Connects to the pen-data service as soon as it is constructed, before any handler is
+        /// attached; every event has a default handler, so events raised right after connecting
+        /// have a receiver.
         /// </summary>
         public PenListener()
         {
@@ -186,9 +186,9 @@ namespace calrivex.PowerPointAdapter
         // アプリアクティブイベント
         private AppSelectedEventHandler AppSelected = delegate { };
         // アプリ非アクティブイベント
-        private AppNotSelectedEventHandler AppNotSelected;
+        private AppNotSelectedEventHandler AppNotSelected = delegate { return CommonProperties.REMOTING_RET_SUCCESS; };
         // アプリ保存
-        private AppSavedEventHandler AppSaved;
+        private AppSavedEventHandler AppSaved = delegate { return CommonProperties.REMOTING_RET_SUCCESS; };
 
         /// <summary>
         /// ペン座標通知イベントの受取り

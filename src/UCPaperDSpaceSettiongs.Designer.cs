@@ -193,7 +193,7 @@ namespace calrivex.PowerPointAdapter
             // 
             this.btnApply.AutoSize = true;
             this.btnApply.BackColor = System.Drawing.Color.White;
-            this.btnApply.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnApply.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnApply.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.btnApply.ForeColor = System.Drawing.Color.Black;
             this.btnApply.Location = new System.Drawing.Point(282, 3);

@@ -185,7 +185,8 @@ namespace calrivex.PowerPointAdapter
                     break;
             }
 
-            return spaceVal;
+            // シートが無くサイズが 0 のときも Minimum (0) を下回らないようにする
+            return Math.Max(spaceVal, 0);
         }
 
         /// <summary>
@@ -204,9 +205,10 @@ namespace calrivex.PowerPointAdapter
             if (!setScreenArea((float)this.spaceUp.Value, (float)this.spaceLeft.Value, (float)this.spaceRight.Value, (float)this.spaceDown.Value, this.sheetWidth, this.sheetHeight, this.sheetType))
             {
                 MessageProperties.ShowErrorMessage(IntPtr.Zero, MessageProperties.GetMessage(MessageProperties.MSG_KEYERR_INPUTVALUE));
-                btnApply.DialogResult = DialogResult.None;
                 return;
             }
+            // 入力が正しいときだけ画面を閉じる（ボタン自体の DialogResult は None）
+            this.ParentForm.DialogResult = DialogResult.OK;
         }
 
         /// <summary>

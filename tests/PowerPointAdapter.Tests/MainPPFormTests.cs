@@ -59,6 +59,27 @@ namespace calrivex.PowerPointAdapter.Tests
         }
 
         [Fact]
+        public void AppSavedAndAppNotSelectedAreAnsweredBeforeAnyHandlerIsAttached()
+        {
+            StringWriter output = new StringWriter();
+            TextWriter console = Console.Out;
+            Console.SetOut(output);
+            Console.SetIn(feed);
+            try
+            {
+                PenListener listener = new PenListener();
+                feed.Send("AppSaved", "AppNotSelected");
+                listener.PenListenerStop();
+                Assert.Contains("AppSaved 0", output.ToString());
+                Assert.Contains("AppNotSelected 0", output.ToString());
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+        }
+
+        [Fact]
         public void AppSavedWritesThePadAndAppNotSelectedStopsTheCursor()
         {
             File.Delete(PADFileInfo.WorkingPADFile);

@@ -64,6 +64,46 @@ namespace calrivex.PowerPointAdapter.Tests
         }
 
         [Fact]
+        public void PaperDetailWithoutTargetKeepsMarginsAtZeroAndItsRefusedApplyLeavesTheWindowOpen()
+        {
+            PowerPointInfo.TargetFile = null;
+            decimal typed = -1;
+            string error = null;
+            using (PPSettingsForm form = new PPSettingsForm(16))
+            using (System.Windows.Forms.Timer dismiss = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                dismiss.Tick += delegate
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form).ToArray())
+                    {
+                        error = open.Text;
+                        open.Close();
+                    }
+                };
+                form.Shown += delegate
+                {
+                    TestFiles.Find<Button>(form, "btnPaperDetail").PerformClick();
+                    UCPaperDSpaceSettiongs panel = TestFiles.Find<UCPaperDSpaceSettiongs>(form, "UCPaperDSpaceSettiongs");
+                    NumericUpDown spaceUp = TestFiles.Find<NumericUpDown>(panel, "spaceUp");
+                    spaceUp.Value = 10;
+                    typed = spaceUp.Value;
+                    dismiss.Start();
+                    // Each click reaches the dialog as a message of its own, as a user's does: 適用,
+                    // whose error message the timer closes, then 取り消し if the window is still open.
+                    form.BeginInvoke(new MethodInvoker(delegate
+                    {
+                        TestFiles.Find<Button>(panel, "btnApply").PerformClick();
+                        form.BeginInvoke(new MethodInvoker(TestFiles.Find<Button>(panel, "btnRevoke").PerformClick));
+                    }));
+                };
+                Assert.Equal(DialogResult.Cancel, form.ShowDialog());
+            }
+
+            Assert.Equal(0, typed);
+            Assert.Equal(MessageProperties.GetMessage(MessageProperties.MSG_KEYSUB_ERRORTITLE), error);
+        }
+
+        [Fact]
         public void AutomaticPadPlacesTheSlideOrFailsWithoutBaseFileOrSheet()
         {
             Assert.True(PADFileInfo.automaticPAD(CommonProperties.Path_BasePADFile, Wide, new RectangleF(0, 0, 960, 540), false));
