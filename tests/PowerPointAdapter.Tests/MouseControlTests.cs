@@ -88,8 +88,8 @@ namespace calrivex.PowerPointAdapter.Tests
                     spaceUp.Value = 10;
                     typed = spaceUp.Value;
                     dismiss.Start();
-                    // Each click reaches the dialog as a message of its own, as a user's does: 適用,
-                    // whose error message the timer closes, then 取り消し if the window is still open.
+                    // The clicks are posted to the dialog's loop: 適用, whose error message the timer
+                    // closes, then 取り消し, which ends the dialog only if 適用 left it open.
                     form.BeginInvoke(new MethodInvoker(delegate
                     {
                         TestFiles.Find<Button>(panel, "btnApply").PerformClick();
