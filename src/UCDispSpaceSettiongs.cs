@@ -21,8 +21,8 @@ namespace calrivex.PowerPointAdapter
             Down
         }
 
-        private float sheetWidth;
-        private float sheetHeight;
+        private float screenWidth;
+        private float screenHeight;
 
         public UCDispSpaceSettiongs()
         {
@@ -46,12 +46,12 @@ namespace calrivex.PowerPointAdapter
                 // Maxima follow the primary screen and replace the designer's 1000. They must be
                 // set before saved values are loaded, because NumericUpDown rejects a Value above
                 // Maximum and the catch would then skip the rest.
-                sheetWidth = Screen.PrimaryScreen.Bounds.Width;
-                sheetHeight = Screen.PrimaryScreen.Bounds.Height;
-                spaceUp.Maximum = (decimal)(sheetHeight - 1);
-                spaceLeft.Maximum = (decimal)(sheetWidth - 1);
-                spaceDown.Maximum = (decimal)(sheetHeight - 1);
-                spaceRight.Maximum = (decimal)(sheetWidth - 1);
+                screenWidth = Screen.PrimaryScreen.Bounds.Width;
+                screenHeight = Screen.PrimaryScreen.Bounds.Height;
+                spaceUp.Maximum = (decimal)(screenHeight - 1);
+                spaceLeft.Maximum = (decimal)(screenWidth - 1);
+                spaceDown.Maximum = (decimal)(screenHeight - 1);
+                spaceRight.Maximum = (decimal)(screenWidth - 1);
 
                 float[] AreaMargin = AppConfig.getScreenAreaMargin();
 
@@ -127,44 +127,44 @@ namespace calrivex.PowerPointAdapter
             switch (position)
             {
                 case Space.Up:
-                    if (space_v < (decimal)sheetHeight)
+                    if (space_v < (decimal)screenHeight)
                     {
                         ret = spaceUp.Value;
                     }
                     else
                     {
-                        ret = ((decimal)sheetHeight - spaceDown.Value) - 1;
+                        ret = ((decimal)screenHeight - spaceDown.Value) - 1;
                     }
 
                     break;
                 case Space.Down:
-                    if (space_v < (decimal)sheetHeight)
+                    if (space_v < (decimal)screenHeight)
                     {
                         ret = spaceDown.Value;
                     }
                     else
                     {
-                        ret = ((decimal)sheetHeight - spaceUp.Value) - 1;
+                        ret = ((decimal)screenHeight - spaceUp.Value) - 1;
                     }
                     break;
                 case Space.Left:
-                    if (space_h < (decimal)sheetWidth)
+                    if (space_h < (decimal)screenWidth)
                     {
                         ret = spaceLeft.Value;
                     }
                     else
                     {
-                        ret = ((decimal)sheetWidth - spaceRight.Value) - 1;
+                        ret = ((decimal)screenWidth - spaceRight.Value) - 1;
                     }
                     break;
                 case Space.Right:
-                    if (space_h < (decimal)sheetWidth)
+                    if (space_h < (decimal)screenWidth)
                     {
                         ret = spaceRight.Value;
                     }
                     else
                     {
-                        ret = ((decimal)sheetWidth - spaceLeft.Value) - 1;
+                        ret = ((decimal)screenWidth - spaceLeft.Value) - 1;
                     }
                     break;
             }
