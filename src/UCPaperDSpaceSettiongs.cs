@@ -217,31 +217,31 @@ namespace calrivex.PowerPointAdapter
         public static bool setScreenArea(float fUp, float fLeft, float fRight, float fDown, float sWidth, float sHeight, int sType)
         {
             //declare
-            float intServerTop;
-            float intServerLeft;
-            float intServerWidth;
-            float intServerHeight;
-            float intLocalTop;
-            float intLocalLeft;
-            float intLocalWidth;
-            float intLocalHeight;
+            float serverTop;
+            float serverLeft;
+            float serverWidth;
+            float serverHeight;
+            float localTop;
+            float localLeft;
+            float localWidth;
+            float localHeight;
             float fOriginLeft;
             float fOriginTop;
 
-            intLocalTop = fUp;
-            intLocalLeft = fLeft;
-            intLocalWidth = sWidth - fLeft - fRight;
-            intLocalHeight = sHeight - fUp - fDown;
+            localTop = fUp;
+            localLeft = fLeft;
+            localWidth = sWidth - fLeft - fRight;
+            localHeight = sHeight - fUp - fDown;
 
             // The same 32 is subtracted again in getPaperSpace, so both places must use the same
             // value.
-            intServerTop = 32 + fUp;
-            intServerLeft = 32 + fLeft;
-            intServerWidth = sWidth - fLeft - fRight;
-            intServerHeight = sHeight - fUp - fDown;
+            serverTop = 32 + fUp;
+            serverLeft = 32 + fLeft;
+            serverWidth = sWidth - fLeft - fRight;
+            serverHeight = sHeight - fUp - fDown;
 
             // Nothing is stored unless both the width and the height are positive.
-            if (intLocalHeight <= 0 || intLocalWidth <= 0)
+            if (localHeight <= 0 || localWidth <= 0)
             {
                 return false;
             }
@@ -250,20 +250,20 @@ namespace calrivex.PowerPointAdapter
             // unscaled.
             float fZoom = MouseControl.PADFileInfo.GetComZoom();
 
-            float fLeftMid = fLeft + (float)intLocalWidth / (float)2;
+            float fLeftMid = fLeft + (float)localWidth / (float)2;
             // The two middle terms cancel, leaving fLeft * fZoom plus half the width the zoom
             // frees. Only the horizontal origin is centred; the top gets no such shift. Example:
             // width 960, left 100, right 60, zoom 0.5 gives 50 + 240 + 32 = 322.
-            fOriginLeft = fLeftMid * fZoom - ((float)intLocalWidth * fZoom / (float)2) + (sWidth - sWidth * fZoom) / 2 + 32;
+            fOriginLeft = fLeftMid * fZoom - ((float)localWidth * fZoom / (float)2) + (sWidth - sWidth * fZoom) / 2 + 32;
             fOriginTop = (float)fUp * fZoom + 32;
 
-            MouseControl.PADFileInfo.setScreenArea(intServerTop, intServerLeft
-                                , ((float)intServerWidth)
-                                , ((float)intServerHeight)
+            MouseControl.PADFileInfo.setScreenArea(serverTop, serverLeft
+                                , ((float)serverWidth)
+                                , ((float)serverHeight)
                                 , fOriginTop
                                 , fOriginLeft
-                                , ((float)intLocalWidth * fZoom)
-                                , ((float)intLocalHeight * fZoom));
+                                , ((float)localWidth * fZoom)
+                                , ((float)localHeight * fZoom));
 
             // The margins are written with the invariant culture, so the stored text does not
             // depend on the user's locale.
