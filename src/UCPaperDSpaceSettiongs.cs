@@ -221,15 +221,11 @@ namespace calrivex.PowerPointAdapter
             float serverLeft;
             float serverWidth;
             float serverHeight;
-            float localTop;
-            float localLeft;
             float localWidth;
             float localHeight;
             float fOriginLeft;
             float fOriginTop;
 
-            localTop = fUp;
-            localLeft = fLeft;
             localWidth = sWidth - fLeft - fRight;
             localHeight = sHeight - fUp - fDown;
 
@@ -250,20 +246,20 @@ namespace calrivex.PowerPointAdapter
             // unscaled.
             float fZoom = MouseControl.PADFileInfo.GetComZoom();
 
-            float fLeftMid = fLeft + (float)localWidth / (float)2;
+            float fLeftMid = fLeft + localWidth / 2;
             // The two middle terms cancel, leaving fLeft * fZoom plus half the width the zoom
             // frees. Only the horizontal origin is centred; the top gets no such shift. Example:
             // width 960, left 100, right 60, zoom 0.5 gives 50 + 240 + 32 = 322.
-            fOriginLeft = fLeftMid * fZoom - ((float)localWidth * fZoom / (float)2) + (sWidth - sWidth * fZoom) / 2 + 32;
-            fOriginTop = (float)fUp * fZoom + 32;
+            fOriginLeft = fLeftMid * fZoom - (localWidth * fZoom / 2) + (sWidth - sWidth * fZoom) / 2 + 32;
+            fOriginTop = fUp * fZoom + 32;
 
             MouseControl.PADFileInfo.setScreenArea(serverTop, serverLeft
-                                , ((float)serverWidth)
-                                , ((float)serverHeight)
+                                , serverWidth
+                                , serverHeight
                                 , fOriginTop
                                 , fOriginLeft
-                                , ((float)localWidth * fZoom)
-                                , ((float)localHeight * fZoom));
+                                , localWidth * fZoom
+                                , localHeight * fZoom);
 
             // The margins are written with the invariant culture, so the stored text does not
             // depend on the user's locale.
