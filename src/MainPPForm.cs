@@ -17,7 +17,7 @@ namespace calrivex.PowerPointAdapter
         /// <summary>
         /// PowerPointのバージョン
         /// </summary>
-        private readonly int _powerPointFlg = OfficeInstallChecker.IsInstalled(OfficeInstallChecker.Microsoft.OFFICE_POWERPOINT);
+        private readonly int _powerPointVersion = OfficeInstallChecker.IsInstalled(OfficeInstallChecker.Microsoft.OFFICE_POWERPOINT);
 
         private PenListener _penListener;
         private PPPenListener _ppPenListener;
@@ -75,7 +75,7 @@ namespace calrivex.PowerPointAdapter
 
         private void btnSettings_Click(object sender, EventArgs e)
         {
-            using (PPSettingsForm settingsForm = new PPSettingsForm(_powerPointFlg))
+            using (PPSettingsForm settingsForm = new PPSettingsForm(_powerPointVersion))
             {
                 settingsForm.ShowDialog(this);
             }
@@ -140,7 +140,7 @@ namespace calrivex.PowerPointAdapter
             Invoke(new MethodInvoker(delegate
             {
                 PowerPointInfo.TargetFile = openFilePath;
-                using (PPSettingsForm settingsForm = new PPSettingsForm(_powerPointFlg, 0f))
+                using (PPSettingsForm settingsForm = new PPSettingsForm(_powerPointVersion, 0f))
                 {
                     settingsForm.ShowDialog();
                 }

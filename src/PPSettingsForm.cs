@@ -16,16 +16,16 @@ namespace calrivex.PowerPointAdapter
         /// </summary>
         private Point mousePoint;
         private Color _btnBGColor = Color.White;
-        private int _powerPointFlg = -1;
+        private int _powerPointVersion = -1;
 
         /// <summary>
         /// コンストラクタ用のメソッド（PowerPointのバージョンによる処理分岐用）
         /// </summary>
-        /// <param name="powerPointFlg">PowerPointのバージョン</param>
-        public PPSettingsForm(int powerPointFlg)
+        /// <param name="powerPointVersion">PowerPointのバージョン</param>
+        public PPSettingsForm(int powerPointVersion)
         {
             InitializeComponent();
-            _powerPointFlg = powerPointFlg;
+            _powerPointVersion = powerPointVersion;
         }
 
 
@@ -33,10 +33,10 @@ namespace calrivex.PowerPointAdapter
         /// An opacity below 1 makes Load apply the paper settings and close at once, without user
         /// interaction.
         /// </summary>
-        public PPSettingsForm(int powerPointFlg ,float opacity)
+        public PPSettingsForm(int powerPointVersion ,float opacity)
         {
             InitializeComponent();
-            _powerPointFlg = powerPointFlg;
+            _powerPointVersion = powerPointVersion;
             this.Opacity = opacity;
         }
 
@@ -61,7 +61,7 @@ namespace calrivex.PowerPointAdapter
                 this.splitContainer1.Panel2.Controls.Add(ucDispSpaceSetings);
 
                 //UC追加（用紙設定情報）
-                UCPaperSettiongs ucPaperSetings = new UCPaperSettiongs(_powerPointFlg);
+                UCPaperSettiongs ucPaperSetings = new UCPaperSettiongs(_powerPointVersion);
                 ucPaperSetings.Dock = DockStyle.Fill;
                 ucPaperSetings.Visible = false;
                 ucPaperSetings.ApplyClick += new EventHandler(ucPaperSettiongs_ApplyClick);

@@ -51,18 +51,18 @@ namespace calrivex.PowerPointAdapter
         /// </summary>
         private static readonly string[] Directions = { "横", "縦" };
 
-        private int _powerPointFlg;
+        private int _powerPointVersion;
 
         /// <summary>
         /// 適用ボタン押下時のイベント
         /// </summary>
         public event EventHandler ApplyClick;
 
-        /// <param name="powerPointFlg">PowerPointのバージョン</param>
-        public UCPaperSettiongs(int powerPointFlg)
+        /// <param name="powerPointVersion">PowerPointのバージョン</param>
+        public UCPaperSettiongs(int powerPointVersion)
         {
             InitializeComponent();
-            _powerPointFlg = powerPointFlg;
+            _powerPointVersion = powerPointVersion;
         }
 
         private void UCPaperSettiongs_Load(object sender, EventArgs e)
@@ -79,7 +79,7 @@ namespace calrivex.PowerPointAdapter
                 this.btnApply.Text = MessageProperties.GetMessage(MessageProperties.MSG_KEYSUB_BTNAPPLY);
 
                 // 現在の用紙設定を選択
-                SlideSize[] sizes = _powerPointFlg >= 15 ? Sizes : SizesBefore15;
+                SlideSize[] sizes = _powerPointVersion >= 15 ? Sizes : SizesBefore15;
                 this.comboSize.Items.AddRange(sizes);
                 this.comboSize.SelectedIndex = Math.Max(0, Array.FindIndex(sizes, s => s.Name == AdapterInfo_pp.PpInfo.PpSize));
                 this.comboDirection.Items.AddRange(Directions);
