@@ -8,12 +8,12 @@ using System.Windows.Forms;
 namespace calrivex.PowerPointAdapter
 {
     /// <summary>
-    /// 用紙のデジタルペネットして移動のオーゼットフレームです。
+    /// 紙上のデジタルペン操作範囲（用紙の余白）を設定します。
     /// </summary>
     public partial class UCPaperDSpaceSettiongs : UserControl
     {
         /// <summary>
-        /// オフセットボタンの位置
+        /// 余白の位置
         /// </summary>
         private enum Space
         {
@@ -49,7 +49,7 @@ namespace calrivex.PowerPointAdapter
         private float sheetHeight;
 
         /// <summary>
-        /// スライドサイズ
+        /// スライドサイズの種類
         /// </summary>
         private int sheetType;
 
@@ -212,7 +212,7 @@ namespace calrivex.PowerPointAdapter
         }
 
         /// <summary>
-        /// 紙上のペン操作するのシートを設定する
+        /// 紙上のペン操作範囲を設定する
         /// </summary>
         public static bool setScreenArea(float fUp, float fLeft, float fRight, float fDown, float sWidth, float sHeight, int sType)
         {
